@@ -11,7 +11,7 @@ public static class Example
         var text = new StringBuilder();
         for (int i = 0; i < fields.Length; i += 2)
         {
-            text.Append(((string)fields[i]).PadRight((int)fields[i + 1]));
+            text.Append(((string)fields[i]).PadRight((int)fields[i + 1]).Substring(0, (int)fields[i + 1]));
         }
         byte[] bytes = Encoding.ASCII.GetBytes(text.ToString());
         return new Reference(bytes, 0, bytes.Length);

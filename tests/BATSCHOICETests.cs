@@ -25,6 +25,7 @@ public class BATSCHOICETests
             {
                 timer.Stop();
                 caption = box.Text;
+                // Mono's MessageBox draws its text from this field.
                 text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
                 box.Controls.OfType<Button>().Single(b => b.Text == button.ToString()).PerformClick();
             }
