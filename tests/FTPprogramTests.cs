@@ -94,13 +94,14 @@ public class FTPprogramTests : IClassFixture<FtpServer>
     }
 
     [Fact]
-    public void AMissingDirectoryReturns2AndAMissingFileReturns3()
+    public void AMissingDirectoryReturns2AndAMissingOrBlankFileReturns3()
     {
         string received = Path.Combine(server.Local, "absent.dat");
         var program = new FTPprogram();
 
         Assert.Equal(2, Mikeftp(program, "secret", "G", "outbox", "absent.dat", received));
         Assert.Equal(3, Mikeftp(program, "secret", "G", "inbox", "absent.dat", received));
+        Assert.Equal(3, Mikeftp(program, "secret", "G", "inbox", "", received));
         Assert.Empty(Directory.GetFiles(server.Local, "absent*"));
     }
 }

@@ -117,7 +117,8 @@ int FtpGetFileA(unsigned connect, const char *remoteFile, const char *newFile, i
     FILE *file;
     int ok;
     struct handle *c = find(connect, 1);
-    if (c == NULL || (failIfExists && access(newFile, F_OK) == 0))
+    /* no name would make the URL the directory's, whose listing curl would fetch */
+    if (c == NULL || *remoteFile == '\0' || (failIfExists && access(newFile, F_OK) == 0))
         return 0;
     snprintf(part, sizeof part, "%s.part", newFile);
     if ((file = fopen(part, "wb")) == NULL)
