@@ -40,79 +40,79 @@ public class BATSMILWF : MicroFocus.COBOL.Program.IObjectControl
  private void CallFileHandler1(int _MF_FHPARAM, ref _MF_LCTYPE_1 _MF_LCDATA)
  {
   MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_1;
-  if (((_MF_ENTRY_PTR) == null)) {
+  if (_MF_ENTRY_PTR == null) {
    _MF_CIPTR_1 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
    _MF_ENTRY_PTR = _MF_CIPTR_1;
   }
-  MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+  MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
   _MF_WSBLOCK[458080 + 68] = 250;
   _MF_WSBLOCK[458080 + 69] = (byte)_MF_FHPARAM;
-  nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458080 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458080, 216));
+  fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458080 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458080, 216));
   Buffer.BlockCopy(_MF_WSBLOCK, 458080, _MF_WSBLOCK, 3728, 2);
  }
  private void CallFileHandler2(int _MF_FHPARAM, ref _MF_LCTYPE_1 _MF_LCDATA)
  {
   MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_2;
-  if (((_MF_ENTRY_PTR) == null)) {
+  if (_MF_ENTRY_PTR == null) {
    _MF_CIPTR_2 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
    _MF_ENTRY_PTR = _MF_CIPTR_2;
   }
-  MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+  MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
   _MF_WSBLOCK[458592 + 68] = 250;
   _MF_WSBLOCK[458592 + 69] = (byte)_MF_FHPARAM;
-  nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458592 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458592, 216));
+  fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458592 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458592, 216));
   Buffer.BlockCopy(_MF_WSBLOCK, 458592, _MF_WSBLOCK, 3728, 2);
  }
  private void CallFileHandler3(int _MF_FHPARAM, ref _MF_LCTYPE_1 _MF_LCDATA)
  {
   MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_3;
-  if (((_MF_ENTRY_PTR) == null)) {
+  if (_MF_ENTRY_PTR == null) {
    _MF_CIPTR_3 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
    _MF_ENTRY_PTR = _MF_CIPTR_3;
   }
-  MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+  MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
   _MF_WSBLOCK[459232 + 68] = 250;
   _MF_WSBLOCK[459232 + 69] = (byte)_MF_FHPARAM;
-  nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459232 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459232, 216));
+  fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459232 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459232, 216));
   Buffer.BlockCopy(_MF_WSBLOCK, 459232, _MF_WSBLOCK, 3728, 2);
  }
  private void CallFileHandler4(int _MF_FHPARAM, ref _MF_LCTYPE_1 _MF_LCDATA)
  {
   MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_4;
-  if (((_MF_ENTRY_PTR) == null)) {
+  if (_MF_ENTRY_PTR == null) {
    _MF_CIPTR_4 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
    _MF_ENTRY_PTR = _MF_CIPTR_4;
   }
-  MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+  MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
   _MF_WSBLOCK[459512 + 68] = 250;
   _MF_WSBLOCK[459512 + 69] = (byte)_MF_FHPARAM;
-  nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459512 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459512, 216));
+  fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459512 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459512, 216));
   Buffer.BlockCopy(_MF_WSBLOCK, 459512, _MF_WSBLOCK, 3728, 2);
  }
  private void CallFileHandler5(int _MF_FHPARAM, ref _MF_LCTYPE_1 _MF_LCDATA)
  {
   MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_5;
-  if (((_MF_ENTRY_PTR) == null)) {
+  if (_MF_ENTRY_PTR == null) {
    _MF_CIPTR_5 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
    _MF_ENTRY_PTR = _MF_CIPTR_5;
   }
-  MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+  MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
   _MF_WSBLOCK[459856 + 68] = 250;
   _MF_WSBLOCK[459856 + 69] = (byte)_MF_FHPARAM;
-  nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459856 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459856, 216));
+  fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459856 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459856, 216));
   Buffer.BlockCopy(_MF_WSBLOCK, 459856, _MF_WSBLOCK, 3728, 2);
  }
  private bool IsFlag1Yes()
  {
-  return (((_MF_WSBLOCK[102704 + 1 - 1]) == 89 ));
+  return _MF_WSBLOCK[102704] == 89;
  }
  private bool IsFlag2Yes()
  {
-  return (((_MF_WSBLOCK[102712 + 1 - 1]) == 89 ));
+  return _MF_WSBLOCK[102712] == 89;
  }
  private bool IsFlag3Yes()
  {
-  return (((_MF_WSBLOCK[102720 + 1 - 1]) == 89 ));
+  return _MF_WSBLOCK[102720] == 89;
  }
  [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
  private static readonly byte[] _MF_LITBLOCK;
@@ -147,47 +147,47 @@ public class BATSMILWF : MicroFocus.COBOL.Program.IObjectControl
   if (_MF_FIRST_TIME_1 != 0) {
    if (128 > _MF_WSBLOCK[458080 + 7]) {
     MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_8;
-    if (((_MF_ENTRY_PTR) == null)) {
+    if (_MF_ENTRY_PTR == null) {
      _MF_CIPTR_8 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
      _MF_ENTRY_PTR = _MF_CIPTR_8;
     }
-    MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+    MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
     _MF_WSBLOCK[458080 + 68] = 250;
     _MF_WSBLOCK[458080 + 69] = 128;
-    nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458080 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458080, 216));
+    fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458080 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458080, 216));
    }
    if (128 > _MF_WSBLOCK[458592 + 7]) {
     MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_9;
-    if (((_MF_ENTRY_PTR) == null)) {
+    if (_MF_ENTRY_PTR == null) {
      _MF_CIPTR_9 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
      _MF_ENTRY_PTR = _MF_CIPTR_9;
     }
-    MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+    MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
     _MF_WSBLOCK[458592 + 68] = 250;
     _MF_WSBLOCK[458592 + 69] = 128;
-    nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458592 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458592, 216));
+    fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458592 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 458592, 216));
    }
    if (128 > _MF_WSBLOCK[459512 + 7]) {
     MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_10;
-    if (((_MF_ENTRY_PTR) == null)) {
+    if (_MF_ENTRY_PTR == null) {
      _MF_CIPTR_10 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
      _MF_ENTRY_PTR = _MF_CIPTR_10;
     }
-    MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+    MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
     _MF_WSBLOCK[459512 + 68] = 250;
     _MF_WSBLOCK[459512 + 69] = 128;
-    nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459512 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459512, 216));
+    fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459512 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459512, 216));
    }
    if (128 > _MF_WSBLOCK[459856 + 7]) {
     MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_11;
-    if (((_MF_ENTRY_PTR) == null)) {
+    if (_MF_ENTRY_PTR == null) {
      _MF_CIPTR_11 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
      _MF_ENTRY_PTR = _MF_CIPTR_11;
     }
-    MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+    MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
     _MF_WSBLOCK[459856 + 68] = 250;
     _MF_WSBLOCK[459856 + 69] = 128;
-    nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459856 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459856, 216));
+    fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459856 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 459856, 216));
    }
    _MF_FIRST_TIME_1 = 0;
   }

@@ -32,15 +32,15 @@ public class BATSTUT : MicroFocus.COBOL.Program.IObjectControl
  private void CallFileHandler(int _MF_FHPARAM, ref _MF_LCTYPE_1 _MF_LCDATA)
  {
   MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_1;
-  if (((_MF_ENTRY_PTR) == null)) {
+  if (_MF_ENTRY_PTR == null) {
    _MF_CIPTR_1 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
    _MF_ENTRY_PTR = _MF_CIPTR_1;
   }
-  MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+  MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
   _MF_WSBLOCK[168936 + 68] = 250;
   _MF_WSBLOCK[168936 + 69] = (byte)_MF_FHPARAM;
-  nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 168936 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 168936 + 1 - 1 , 216));
-  Buffer.BlockCopy(_MF_WSBLOCK, 168936 + 1 - 1, _MF_WSBLOCK, 456, 2);
+  fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 168936 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 168936, 216));
+  Buffer.BlockCopy(_MF_WSBLOCK, 168936, _MF_WSBLOCK, 456, 2);
  }
  [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
  private static readonly byte[] _MF_LITBLOCK;
@@ -50,14 +50,14 @@ public class BATSTUT : MicroFocus.COBOL.Program.IObjectControl
   if (_MF_FIRST_TIME_1 != 0) {
    if (128 > _MF_WSBLOCK[168936 + 7]) {
     MicroFocus.COBOL.Program.IObjectControl _MF_ENTRY_PTR = _MF_CIPTR_2;
-    if (((_MF_ENTRY_PTR) == null)) {
+    if (_MF_ENTRY_PTR == null) {
      _MF_CIPTR_2 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
      _MF_ENTRY_PTR = _MF_CIPTR_2;
     }
-    MicroFocus.COBOL.FileHandler.MFFH nested = ((MicroFocus.COBOL.FileHandler.MFFH)(_MF_ENTRY_PTR));
+    MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)_MF_ENTRY_PTR;
     _MF_WSBLOCK[168936 + 68] = 250;
     _MF_WSBLOCK[168936 + 69] = 128;
-    nested.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 168936 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 168936 + 1 - 1 , 216));
+    fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 168936 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 168936, 216));
    }
    _MF_FIRST_TIME_1 = 0;
   }
