@@ -65,10 +65,10 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
             handlerControl = _MF_CIPTR_1;
         }
 
-        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-        _MF_WSBLOCK[unchecked((68 + 87768) + 0)] = 250;
-        _MF_WSBLOCK[unchecked((68 + 87768) + 1)] = (byte)_MF_FHPARAM;
-        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 87768), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 87768, 216)
+        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+        _MF_WSBLOCK[87768 + 68] = 250;
+        _MF_WSBLOCK[87768 + 69] = (byte)_MF_FHPARAM;
+        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 87768 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 87768, 216)
             );
         System.Buffer.BlockCopy(_MF_WSBLOCK, 87768, _MF_WSBLOCK, 17408, 2);
     }
@@ -81,10 +81,10 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
             handlerControl = _MF_CIPTR_2;
         }
 
-        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-        _MF_WSBLOCK[unchecked((68 + 87984) + 0)] = 250;
-        _MF_WSBLOCK[unchecked((68 + 87984) + 1)] = (byte)_MF_FHPARAM;
-        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 87984), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 87984, 216)
+        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+        _MF_WSBLOCK[87984 + 68] = 250;
+        _MF_WSBLOCK[87984 + 69] = (byte)_MF_FHPARAM;
+        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 87984 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 87984, 216)
             );
         System.Buffer.BlockCopy(_MF_WSBLOCK, 87984, _MF_WSBLOCK, 17408, 2);
     }
@@ -97,10 +97,10 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
             handlerControl = _MF_CIPTR_3;
         }
 
-        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-        _MF_WSBLOCK[unchecked((68 + 88200) + 0)] = 250;
-        _MF_WSBLOCK[unchecked((68 + 88200) + 1)] = (byte)_MF_FHPARAM;
-        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 88200), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 88200, 216)
+        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+        _MF_WSBLOCK[88200 + 68] = 250;
+        _MF_WSBLOCK[88200 + 69] = (byte)_MF_FHPARAM;
+        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 88200 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 88200, 216)
             );
         System.Buffer.BlockCopy(_MF_WSBLOCK, 88200, _MF_WSBLOCK, 17408, 2);
     }
@@ -113,10 +113,10 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
             handlerControl = _MF_CIPTR_4;
         }
 
-        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-        _MF_WSBLOCK[unchecked((68 + 88416) + 0)] = 250;
-        _MF_WSBLOCK[unchecked((68 + 88416) + 1)] = (byte)_MF_FHPARAM;
-        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 88416), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 88416, 216)
+        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+        _MF_WSBLOCK[88416 + 68] = 250;
+        _MF_WSBLOCK[88416 + 69] = (byte)_MF_FHPARAM;
+        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 88416 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 88416, 216)
             );
         System.Buffer.BlockCopy(_MF_WSBLOCK, 88416, _MF_WSBLOCK, 17408, 2);
     }
@@ -129,10 +129,10 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
             handlerControl = _MF_CIPTR_5;
         }
 
-        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-        _MF_WSBLOCK[unchecked((68 + 89056) + 0)] = 250;
-        _MF_WSBLOCK[unchecked((68 + 89056) + 1)] = (byte)_MF_FHPARAM;
-        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 89056), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 89056, 216)
+        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+        _MF_WSBLOCK[89056 + 68] = 250;
+        _MF_WSBLOCK[89056 + 69] = (byte)_MF_FHPARAM;
+        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 89056 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 89056, 216)
             );
         System.Buffer.BlockCopy(_MF_WSBLOCK, 89056, _MF_WSBLOCK, 17408, 2);
     }
@@ -145,10 +145,10 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
             handlerControl = _MF_CIPTR_6;
         }
 
-        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-        _MF_WSBLOCK[unchecked((68 + 89336) + 0)] = 250;
-        _MF_WSBLOCK[unchecked((68 + 89336) + 1)] = (byte)_MF_FHPARAM;
-        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 89336), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 89336, 216)
+        MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+        _MF_WSBLOCK[89336 + 68] = 250;
+        _MF_WSBLOCK[89336 + 69] = (byte)_MF_FHPARAM;
+        fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 89336 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 89336, 216)
             );
         System.Buffer.BlockCopy(_MF_WSBLOCK, 89336, _MF_WSBLOCK, 17408, 2);
     }
@@ -172,87 +172,87 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
 
    public void _MF_CANCEL() {
         if (_MF_FIRST_TIME_1 != 0) {
-            if (128 > _MF_WSBLOCK[unchecked((7 + 87768) + 0)]) {
+            if (128 > _MF_WSBLOCK[87768 + 7]) {
                 MicroFocus.COBOL.Program.IObjectControl handlerControl = _MF_CIPTR_10;
                 if (handlerControl == null) {
                     _MF_CIPTR_10 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
                     handlerControl = _MF_CIPTR_10;
                 }
 
-                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-                _MF_WSBLOCK[unchecked((68 + 87768) + 0)] = 250;
-                _MF_WSBLOCK[unchecked((68 + 87768) + 1)] = 128;
-                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 87768), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
+                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+                _MF_WSBLOCK[87768 + 68] = 250;
+                _MF_WSBLOCK[87768 + 69] = 128;
+                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 87768 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
                     , 87768, 216));
             }
 
-            if (128 > _MF_WSBLOCK[unchecked((7 + 87984) + 0)]) {
+            if (128 > _MF_WSBLOCK[87984 + 7]) {
                 MicroFocus.COBOL.Program.IObjectControl handlerControl = _MF_CIPTR_11;
                 if (handlerControl == null) {
                     _MF_CIPTR_11 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
                     handlerControl = _MF_CIPTR_11;
                 }
 
-                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-                _MF_WSBLOCK[unchecked((68 + 87984) + 0)] = 250;
-                _MF_WSBLOCK[unchecked((68 + 87984) + 1)] = 128;
-                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 87984), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
+                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+                _MF_WSBLOCK[87984 + 68] = 250;
+                _MF_WSBLOCK[87984 + 69] = 128;
+                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 87984 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
                     , 87984, 216));
             }
 
-            if (128 > _MF_WSBLOCK[unchecked((7 + 88200) + 0)]) {
+            if (128 > _MF_WSBLOCK[88200 + 7]) {
                 MicroFocus.COBOL.Program.IObjectControl handlerControl = _MF_CIPTR_12;
                 if (handlerControl == null) {
                     _MF_CIPTR_12 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
                     handlerControl = _MF_CIPTR_12;
                 }
 
-                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-                _MF_WSBLOCK[unchecked((68 + 88200) + 0)] = 250;
-                _MF_WSBLOCK[unchecked((68 + 88200) + 1)] = 128;
-                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 88200), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
+                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+                _MF_WSBLOCK[88200 + 68] = 250;
+                _MF_WSBLOCK[88200 + 69] = 128;
+                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 88200 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
                     , 88200, 216));
             }
 
-            if (128 > _MF_WSBLOCK[unchecked((7 + 88416) + 0)]) {
+            if (128 > _MF_WSBLOCK[88416 + 7]) {
                 MicroFocus.COBOL.Program.IObjectControl handlerControl = _MF_CIPTR_13;
                 if (handlerControl == null) {
                     _MF_CIPTR_13 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
                     handlerControl = _MF_CIPTR_13;
                 }
 
-                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-                _MF_WSBLOCK[unchecked((68 + 88416) + 0)] = 250;
-                _MF_WSBLOCK[unchecked((68 + 88416) + 1)] = 128;
-                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 88416), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
+                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+                _MF_WSBLOCK[88416 + 68] = 250;
+                _MF_WSBLOCK[88416 + 69] = 128;
+                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 88416 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
                     , 88416, 216));
             }
 
-            if (128 > _MF_WSBLOCK[unchecked((7 + 89056) + 0)]) {
+            if (128 > _MF_WSBLOCK[89056 + 7]) {
                 MicroFocus.COBOL.Program.IObjectControl handlerControl = _MF_CIPTR_14;
                 if (handlerControl == null) {
                     _MF_CIPTR_14 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
                     handlerControl = _MF_CIPTR_14;
                 }
 
-                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-                _MF_WSBLOCK[unchecked((68 + 89056) + 0)] = 250;
-                _MF_WSBLOCK[unchecked((68 + 89056) + 1)] = 128;
-                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 89056), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
+                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+                _MF_WSBLOCK[89056 + 68] = 250;
+                _MF_WSBLOCK[89056 + 69] = 128;
+                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 89056 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
                     , 89056, 216));
             }
 
-            if (128 > _MF_WSBLOCK[unchecked((7 + 89336) + 0)]) {
+            if (128 > _MF_WSBLOCK[89336 + 7]) {
                 MicroFocus.COBOL.Program.IObjectControl handlerControl = _MF_CIPTR_15;
                 if (handlerControl == null) {
                     _MF_CIPTR_15 = MicroFocus.COBOL.Program.Control.Load(typeof(MicroFocus.COBOL.FileHandler.MFFH).TypeHandle, this);
                     handlerControl = _MF_CIPTR_15;
                 }
 
-                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)(object)handlerControl;
-                _MF_WSBLOCK[unchecked((68 + 89336) + 0)] = 250;
-                _MF_WSBLOCK[unchecked((68 + 89336) + 1)] = 128;
-                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, unchecked(68 + 89336), 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
+                MicroFocus.COBOL.FileHandler.MFFH fileHandler = (MicroFocus.COBOL.FileHandler.MFFH)handlerControl;
+                _MF_WSBLOCK[89336 + 68] = 250;
+                _MF_WSBLOCK[89336 + 69] = 128;
+                fileHandler.EXTFH(new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK, 89336 + 68, 2), new MicroFocus.COBOL.Program.Reference(_MF_WSBLOCK
                     , 89336, 216));
             }
 
