@@ -155,8 +155,7 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
 
     [System.Runtime.CompilerServices.SpecialName]
     private void _MF_PERFORM_4_5(ref ROSTAVIB._MF_LCTYPE_1 _MF_LCDATA) {
-        byte[] workingStorage = _MF_WSBLOCK;
-        byte[] table = workingStorage;
+        byte[] table = _MF_WSBLOCK;
         int tableOffset = 22096;
         int index = AA_00007517 - 1;
         if ((uint)index >= 800) {
@@ -164,9 +163,8 @@ public class ROSTAVIB : MicroFocus.COBOL.Program.IObjectControl {
         }
 
         int entryOffset = tableOffset + index * 81;
-        byte[] block = table;
-        MicroFocus.COBOL.Program.Alphanumeric.InitBlock(block, entryOffset, 32, 74);
-        MicroFocus.COBOL.Program.Alphanumeric.CopyBlock(block, entryOffset + 74, _MF_LITBLOCK, 0, 7);
+        MicroFocus.COBOL.Program.Alphanumeric.InitBlock(table, entryOffset, 32, 74);
+        MicroFocus.COBOL.Program.Alphanumeric.CopyBlock(table, entryOffset + 74, _MF_LITBLOCK, 0, 7);
         AA_00007517 = (ushort)((AA_00007517 + 1) % 10000);
     }
 
@@ -315,29 +313,25 @@ public class MPINSPCT : MicroFocus.COBOL.Program.IObjectControl {
     [System.Runtime.CompilerServices.SpecialName]
     private void _MF_PERFORM_4_0(ref MPINSPCT._MF_LCTYPE_1 _MF_LCDATA) {
         byte[] workingStorage = _MF_WSBLOCK;
-        byte[] sourceTable = workingStorage;
         int sourceOffset = 56;
         int sourceIndex = AA_00000192 - 1;
         if ((uint)sourceIndex >= 500) {
             throw new MicroFocus.COBOL.Program.COBOLSubscriptOverflowException();
         }
 
-        byte sourceByte = sourceTable[sourceOffset + sourceIndex];
-        byte[] targetTable = workingStorage;
+        byte sourceByte = workingStorage[sourceOffset + sourceIndex];
         int targetOffset = 0;
         int targetIndex = BB_000001E0 - 1;
         if ((uint)targetIndex >= 50) {
             throw new MicroFocus.COBOL.Program.COBOLSubscriptOverflowException();
         }
 
-        if (sourceByte != targetTable[targetOffset + targetIndex]) {
+        if (sourceByte != workingStorage[targetOffset + targetIndex]) {
             _MF_LCDATA.param1Buffer[_MF_LCDATA.param1Offset + 530] = 78;
         }
 
-        MPINSPCT program = this;
-        
         AA_00000192 = (ushort)((AA_00000192 + 1) % 10000);
-        program.BB_000001E0 = (ushort)((BB_000001E0 + 1) % 10000);
+        BB_000001E0 = (ushort)((BB_000001E0 + 1) % 10000);
     }
 
    public void _MF_CANCEL() {

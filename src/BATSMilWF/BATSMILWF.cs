@@ -125,9 +125,9 @@ public class BATSMILWF : MicroFocus.COBOL.Program.IObjectControl
    throw new MicroFocus.COBOL.Program.COBOLSubscriptOverflowException();
   }
   int entryOffset = 121832 + index * 168;
-  MicroFocus.COBOL.Program.Alphanumeric.InitBlock(table, entryOffset, (byte)48, 22);
+  MicroFocus.COBOL.Program.Alphanumeric.InitBlock(table, entryOffset, 48, 22);
   MicroFocus.COBOL.Program.Alphanumeric.CopyBlock(table, entryOffset + 22, _MF_LITBLOCK, 0, 66);
-  MicroFocus.COBOL.Program.Alphanumeric.InitBlock(table, entryOffset + 88, (byte)32, 55);
+  MicroFocus.COBOL.Program.Alphanumeric.InitBlock(table, entryOffset + 88, 32, 55);
   MicroFocus.COBOL.Program.Alphanumeric.CopyBlock(table, entryOffset + 143, _MF_LITBLOCK, 66, 25);
   AA_0000696C = (ushort)((AA_0000696C + 1) % 10000);
  }

@@ -232,20 +232,16 @@ public class BATSMIL : IObjectControl
     private void _MF_PERFORM_4_5(ref _MF_LCTYPE_1 _MF_LCDATA)
     {
         byte[] _MF_ARRAY_0 = _MF_WSBLOCK;
-        byte[] _MF_ARRAY_1 = _MF_ARRAY_0;
-        int _MF_INDEX_0 = (46792);
-        int _MF_SUBSCRIPT_0 = 0;
-        _MF_SUBSCRIPT_0 = ((primaryIndex - 1));
+        int _MF_SUBSCRIPT_0 = primaryIndex - 1;
         if (_MF_SUBSCRIPT_0 >= 2000 || _MF_SUBSCRIPT_0 < 0)
         {
             throw new COBOLSubscriptOverflowException();
         }
-        int _MF_OFFSET_0 = _MF_INDEX_0 + _MF_SUBSCRIPT_0 * 168;
-        byte[] _MF_ARRAY_2 = _MF_ARRAY_1;
-        Alphanumeric.InitBlock(_MF_ARRAY_2, _MF_OFFSET_0, (byte)48, 22);
-        Alphanumeric.CopyBlock(_MF_ARRAY_2, _MF_OFFSET_0 + 22, _MF_LITBLOCK, 0, 66);
-        Alphanumeric.InitBlock(_MF_ARRAY_2, _MF_OFFSET_0 + 88, (byte)32, 55);
-        Alphanumeric.CopyBlock(_MF_ARRAY_2, _MF_OFFSET_0 + 143, _MF_LITBLOCK, 66, 25);
+        int _MF_OFFSET_0 = 46792 + _MF_SUBSCRIPT_0 * 168;
+        Alphanumeric.InitBlock(_MF_ARRAY_0, _MF_OFFSET_0, 48, 22);
+        Alphanumeric.CopyBlock(_MF_ARRAY_0, _MF_OFFSET_0 + 22, _MF_LITBLOCK, 0, 66);
+        Alphanumeric.InitBlock(_MF_ARRAY_0, _MF_OFFSET_0 + 88, 32, 55);
+        Alphanumeric.CopyBlock(_MF_ARRAY_0, _MF_OFFSET_0 + 143, _MF_LITBLOCK, 66, 25);
         primaryIndex = ((ushort)((primaryIndex + 1) % 10000));
     }
 
@@ -253,37 +249,26 @@ public class BATSMIL : IObjectControl
     private void _MF_PERFORM_4_15(ref _MF_LCTYPE_1 _MF_LCDATA)
     {
         byte[] _MF_ARRAY_0 = _MF_WSBLOCK;
-        byte[] _MF_ARRAY_1 = _MF_ARRAY_0;
-        int _MF_ARRAY_2 = (42600);
-        int _MF_SUBSCRIPT_0 = 0;
-        _MF_SUBSCRIPT_0 = ((secondaryIndex - 1));
+        int _MF_SUBSCRIPT_0 = secondaryIndex - 1;
         if (_MF_SUBSCRIPT_0 >= 9 || _MF_SUBSCRIPT_0 < 0)
         {
             throw new COBOLSubscriptOverflowException();
         }
-        int _MF_INDEX_0 = _MF_ARRAY_2 + _MF_SUBSCRIPT_0 * 1;
-        byte[] _MF_ARRAY_3 = _MF_ARRAY_0;
-        int _MF_ARRAY_4 = (41160);
-        int _MF_SUBSCRIPT_1 = 0;
-        _MF_SUBSCRIPT_1 = ((primaryIndex - 1));
+        int _MF_OFFSET_0 = 42600 + _MF_SUBSCRIPT_0;
+        int _MF_SUBSCRIPT_1 = primaryIndex - 1;
         if (_MF_SUBSCRIPT_1 >= 100 || _MF_SUBSCRIPT_1 < 0)
         {
             throw new COBOLSubscriptOverflowException();
         }
-        int _MF_OFFSET_0 = _MF_ARRAY_4 + _MF_SUBSCRIPT_1 * 1;
-        byte[] _MF_ARRAY_5 = _MF_ARRAY_1;
-        _MF_ARRAY_5[_MF_INDEX_0] = (byte)_MF_ARRAY_3[_MF_OFFSET_0];
-        byte[] _MF_ARRAY_6 = _MF_ARRAY_3;
-        int _MF_ARRAY_7 = (41160);
-        int _MF_SUBSCRIPT_2 = 0;
-        _MF_SUBSCRIPT_2 = ((primaryIndex - 1));
+        int _MF_OFFSET_1 = 41160 + _MF_SUBSCRIPT_1;
+        _MF_ARRAY_0[_MF_OFFSET_0] = _MF_ARRAY_0[_MF_OFFSET_1];
+        int _MF_SUBSCRIPT_2 = primaryIndex - 1;
         if (_MF_SUBSCRIPT_2 >= 100 || _MF_SUBSCRIPT_2 < 0)
         {
             throw new COBOLSubscriptOverflowException();
         }
-        int _MF_OFFSET_1 = _MF_ARRAY_7 + _MF_SUBSCRIPT_2 * 1;
-        byte[] _MF_ARRAY_8 = _MF_ARRAY_6;
-        _MF_ARRAY_8[_MF_OFFSET_1] = 32;
+        int _MF_OFFSET_2 = 41160 + _MF_SUBSCRIPT_2;
+        _MF_ARRAY_0[_MF_OFFSET_2] = 32;
         primaryIndex = ((ushort)((primaryIndex + 1) % 10000));
         secondaryIndex = ((ushort)((secondaryIndex + 1) % 10000));
     }
