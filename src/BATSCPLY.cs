@@ -59,7 +59,7 @@ public class BATSCPLY : IObjectControl
     int _MF_FIRST_TIME_1 = 0;
     public void _MF_CANCEL() {
     if (_MF_FIRST_TIME_1 != 0) {
-    if (0x80 > (uint) _MF_WSBLOCK[1663] ) 
+    if (0x80 > _MF_WSBLOCK[1663] ) 
     {
     if (_MF_CIPTR_5 == null) {
        _MF_CIPTR_5 = Control.Load( typeof(MFFH).TypeHandle ,this );

@@ -66,7 +66,7 @@ public class BATSTPL1 : IObjectControl
     int _MF_FIRST_TIME_1 = 0;
     public void _MF_CANCEL() {
     if (_MF_FIRST_TIME_1 != 0) {
-    if (0x80 > (uint) _MF_WSBLOCK[2847] ) 
+    if (0x80 > _MF_WSBLOCK[2847] ) 
     {
     if (_MF_CIPTR_2 == null) {
        _MF_CIPTR_2 = Control.Load( typeof(MFFH).TypeHandle ,this );

@@ -92,7 +92,7 @@ public class BATSMIL : IObjectControl
             _MF_NEW_COBOL_OBJECT_0 = _MF_CIPTR_1;
         }
         global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_0 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_0));
-        _MF_WSBLOCK[383912 + 68] = Convert.ToByte(250);
+        _MF_WSBLOCK[383912 + 68] = 250;
         _MF_WSBLOCK[383912 + 69] = ((byte)(_MF_FHPARAM));
         _MF_COBOL_OBJECT_0.EXTFH(new Reference(_MF_WSBLOCK, 383912 + 68, 2), new Reference(_MF_WSBLOCK, 383912, 216));
         Buffer.BlockCopy(_MF_WSBLOCK, 383912, _MF_WSBLOCK, 26096, 2);
@@ -108,7 +108,7 @@ public class BATSMIL : IObjectControl
             _MF_NEW_COBOL_OBJECT_1 = _MF_CIPTR_2;
         }
         global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_1 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_1));
-        _MF_WSBLOCK[384424 + 68] = Convert.ToByte(250);
+        _MF_WSBLOCK[384424 + 68] = 250;
         _MF_WSBLOCK[384424 + 69] = ((byte)(_MF_FHPARAM));
         _MF_COBOL_OBJECT_1.EXTFH(new Reference(_MF_WSBLOCK, 384424 + 68, 2), new Reference(_MF_WSBLOCK, 384424, 216));
         Buffer.BlockCopy(_MF_WSBLOCK, 384424, _MF_WSBLOCK, 26096, 2);
@@ -124,7 +124,7 @@ public class BATSMIL : IObjectControl
             _MF_NEW_COBOL_OBJECT_2 = _MF_CIPTR_3;
         }
         global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_2 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_2));
-        _MF_WSBLOCK[384640 + 68] = Convert.ToByte(250);
+        _MF_WSBLOCK[384640 + 68] = 250;
         _MF_WSBLOCK[384640 + 69] = ((byte)(_MF_FHPARAM));
         _MF_COBOL_OBJECT_2.EXTFH(new Reference(_MF_WSBLOCK, 384640 + 68, 2), new Reference(_MF_WSBLOCK, 384640, 216));
         Buffer.BlockCopy(_MF_WSBLOCK, 384640, _MF_WSBLOCK, 26096, 2);
@@ -140,7 +140,7 @@ public class BATSMIL : IObjectControl
             _MF_NEW_COBOL_OBJECT_3 = _MF_CIPTR_4;
         }
         global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_3 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_3));
-        _MF_WSBLOCK[384856 + 68] = Convert.ToByte(250);
+        _MF_WSBLOCK[384856 + 68] = 250;
         _MF_WSBLOCK[384856 + 69] = ((byte)(_MF_FHPARAM));
         _MF_COBOL_OBJECT_3.EXTFH(new Reference(_MF_WSBLOCK, 384856 + 68, 2), new Reference(_MF_WSBLOCK, 384856, 216));
         Buffer.BlockCopy(_MF_WSBLOCK, 384856, _MF_WSBLOCK, 26096, 2);
@@ -156,7 +156,7 @@ public class BATSMIL : IObjectControl
             _MF_NEW_COBOL_OBJECT_4 = _MF_CIPTR_5;
         }
         global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_4 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_4));
-        _MF_WSBLOCK[385496 + 68] = Convert.ToByte(250);
+        _MF_WSBLOCK[385496 + 68] = 250;
         _MF_WSBLOCK[385496 + 69] = ((byte)(_MF_FHPARAM));
         _MF_COBOL_OBJECT_4.EXTFH(new Reference(_MF_WSBLOCK, 385496 + 68, 2), new Reference(_MF_WSBLOCK, 385496, 216));
         Buffer.BlockCopy(_MF_WSBLOCK, 385496, _MF_WSBLOCK, 26096, 2);
@@ -172,7 +172,7 @@ public class BATSMIL : IObjectControl
             _MF_NEW_COBOL_OBJECT_5 = _MF_CIPTR_6;
         }
         global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_5 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_5));
-        _MF_WSBLOCK[396288 + 68] = Convert.ToByte(250);
+        _MF_WSBLOCK[396288 + 68] = 250;
         _MF_WSBLOCK[396288 + 69] = ((byte)(_MF_FHPARAM));
         _MF_COBOL_OBJECT_5.EXTFH(new Reference(_MF_WSBLOCK, 396288 + 68, 2), new Reference(_MF_WSBLOCK, 396288, 216));
         Buffer.BlockCopy(_MF_WSBLOCK, 396288, _MF_WSBLOCK, 26096, 2);
@@ -188,7 +188,7 @@ public class BATSMIL : IObjectControl
             _MF_NEW_COBOL_OBJECT_6 = _MF_CIPTR_7;
         }
         global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_6 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_6));
-        _MF_WSBLOCK[396504 + 68] = Convert.ToByte(250);
+        _MF_WSBLOCK[396504 + 68] = 250;
         _MF_WSBLOCK[396504 + 69] = ((byte)(_MF_FHPARAM));
         _MF_COBOL_OBJECT_6.EXTFH(new Reference(_MF_WSBLOCK, 396504 + 68, 2), new Reference(_MF_WSBLOCK, 396504, 216));
         Buffer.BlockCopy(_MF_WSBLOCK, 396504, _MF_WSBLOCK, 26096, 2);
@@ -204,7 +204,7 @@ public class BATSMIL : IObjectControl
             _MF_NEW_COBOL_OBJECT_7 = _MF_CIPTR_8;
         }
         global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_7 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_7));
-        _MF_WSBLOCK[396784 + 68] = Convert.ToByte(250);
+        _MF_WSBLOCK[396784 + 68] = 250;
         _MF_WSBLOCK[396784 + 69] = ((byte)(_MF_FHPARAM));
         _MF_COBOL_OBJECT_7.EXTFH(new Reference(_MF_WSBLOCK, 396784 + 68, 2), new Reference(_MF_WSBLOCK, 396784, 216));
         Buffer.BlockCopy(_MF_WSBLOCK, 396784, _MF_WSBLOCK, 26096, 2);
@@ -288,8 +288,8 @@ public class BATSMIL : IObjectControl
                     _MF_NEW_COBOL_OBJECT_15 = _MF_CIPTR_14;
                 }
                 global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_15 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_15));
-                _MF_WSBLOCK[383912 + 68] = Convert.ToByte(250);
-                _MF_WSBLOCK[383912 + 69] = ((byte)(128));
+                _MF_WSBLOCK[383912 + 68] = 250;
+                _MF_WSBLOCK[383912 + 69] = 128;
                 _MF_COBOL_OBJECT_15.EXTFH(new Reference(_MF_WSBLOCK, 383912 + 68, 2), new Reference(_MF_WSBLOCK, 383912, 216));
             }
             if ((128 > _MF_WSBLOCK[384424 + 7]))
@@ -301,8 +301,8 @@ public class BATSMIL : IObjectControl
                     _MF_NEW_COBOL_OBJECT_16 = _MF_CIPTR_15;
                 }
                 global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_16 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_16));
-                _MF_WSBLOCK[384424 + 68] = Convert.ToByte(250);
-                _MF_WSBLOCK[384424 + 69] = ((byte)(128));
+                _MF_WSBLOCK[384424 + 68] = 250;
+                _MF_WSBLOCK[384424 + 69] = 128;
                 _MF_COBOL_OBJECT_16.EXTFH(new Reference(_MF_WSBLOCK, 384424 + 68, 2), new Reference(_MF_WSBLOCK, 384424, 216));
             }
             if ((128 > _MF_WSBLOCK[384640 + 7]))
@@ -314,8 +314,8 @@ public class BATSMIL : IObjectControl
                     _MF_NEW_COBOL_OBJECT_17 = _MF_CIPTR_16;
                 }
                 global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_17 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_17));
-                _MF_WSBLOCK[384640 + 68] = Convert.ToByte(250);
-                _MF_WSBLOCK[384640 + 69] = ((byte)(128));
+                _MF_WSBLOCK[384640 + 68] = 250;
+                _MF_WSBLOCK[384640 + 69] = 128;
                 _MF_COBOL_OBJECT_17.EXTFH(new Reference(_MF_WSBLOCK, 384640 + 68, 2), new Reference(_MF_WSBLOCK, 384640, 216));
             }
             if ((128 > _MF_WSBLOCK[384856 + 7]))
@@ -327,8 +327,8 @@ public class BATSMIL : IObjectControl
                     _MF_NEW_COBOL_OBJECT_18 = _MF_CIPTR_17;
                 }
                 global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_18 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_18));
-                _MF_WSBLOCK[384856 + 68] = Convert.ToByte(250);
-                _MF_WSBLOCK[384856 + 69] = ((byte)(128));
+                _MF_WSBLOCK[384856 + 68] = 250;
+                _MF_WSBLOCK[384856 + 69] = 128;
                 _MF_COBOL_OBJECT_18.EXTFH(new Reference(_MF_WSBLOCK, 384856 + 68, 2), new Reference(_MF_WSBLOCK, 384856, 216));
             }
             if ((128 > _MF_WSBLOCK[385496 + 7]))
@@ -340,8 +340,8 @@ public class BATSMIL : IObjectControl
                     _MF_NEW_COBOL_OBJECT_19 = _MF_CIPTR_18;
                 }
                 global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_19 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_19));
-                _MF_WSBLOCK[385496 + 68] = Convert.ToByte(250);
-                _MF_WSBLOCK[385496 + 69] = ((byte)(128));
+                _MF_WSBLOCK[385496 + 68] = 250;
+                _MF_WSBLOCK[385496 + 69] = 128;
                 _MF_COBOL_OBJECT_19.EXTFH(new Reference(_MF_WSBLOCK, 385496 + 68, 2), new Reference(_MF_WSBLOCK, 385496, 216));
             }
             if ((128 > _MF_WSBLOCK[396288 + 7]))
@@ -353,8 +353,8 @@ public class BATSMIL : IObjectControl
                     _MF_NEW_COBOL_OBJECT_20 = _MF_CIPTR_19;
                 }
                 global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_20 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_20));
-                _MF_WSBLOCK[396288 + 68] = Convert.ToByte(250);
-                _MF_WSBLOCK[396288 + 69] = ((byte)(128));
+                _MF_WSBLOCK[396288 + 68] = 250;
+                _MF_WSBLOCK[396288 + 69] = 128;
                 _MF_COBOL_OBJECT_20.EXTFH(new Reference(_MF_WSBLOCK, 396288 + 68, 2), new Reference(_MF_WSBLOCK, 396288, 216));
             }
             if ((128 > _MF_WSBLOCK[396504 + 7]))
@@ -366,8 +366,8 @@ public class BATSMIL : IObjectControl
                     _MF_NEW_COBOL_OBJECT_21 = _MF_CIPTR_20;
                 }
                 global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_21 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_21));
-                _MF_WSBLOCK[396504 + 68] = Convert.ToByte(250);
-                _MF_WSBLOCK[396504 + 69] = ((byte)(128));
+                _MF_WSBLOCK[396504 + 68] = 250;
+                _MF_WSBLOCK[396504 + 69] = 128;
                 _MF_COBOL_OBJECT_21.EXTFH(new Reference(_MF_WSBLOCK, 396504 + 68, 2), new Reference(_MF_WSBLOCK, 396504, 216));
             }
             if ((128 > _MF_WSBLOCK[396784 + 7]))
@@ -379,8 +379,8 @@ public class BATSMIL : IObjectControl
                     _MF_NEW_COBOL_OBJECT_22 = _MF_CIPTR_21;
                 }
                 global::MicroFocus.COBOL.FileHandler.MFFH _MF_COBOL_OBJECT_22 = ((global::MicroFocus.COBOL.FileHandler.MFFH)(_MF_NEW_COBOL_OBJECT_22));
-                _MF_WSBLOCK[396784 + 68] = Convert.ToByte(250);
-                _MF_WSBLOCK[396784 + 69] = ((byte)(128));
+                _MF_WSBLOCK[396784 + 68] = 250;
+                _MF_WSBLOCK[396784 + 69] = 128;
                 _MF_COBOL_OBJECT_22.EXTFH(new Reference(_MF_WSBLOCK, 396784 + 68, 2), new Reference(_MF_WSBLOCK, 396784, 216));
             }
             _MF_FIRST_TIME_1 = 0;
