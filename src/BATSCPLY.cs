@@ -18,10 +18,10 @@ public class BATSCPLY : IObjectControl
     [StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
       internal struct _MF_LCTYPE_1
     {
-    public byte[] lv0; public int w0;
-    public byte[] lv1; public int w1;
-    public byte[] lv2; public int w2;
-    public byte[] lv3; public int w3;
+    public byte[] param1Buffer; public int param1Offset;
+    public byte[] param2Buffer; public int param2Offset;
+    public byte[] param3Buffer; public int param3Offset;
+    public byte[] param4Buffer; public int param4Offset;
     public MicroFocus.COBOL.Program.RunUnitThread _MF_THREAD_ID;
     }
     [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]

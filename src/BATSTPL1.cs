@@ -17,7 +17,7 @@ public class BATSTPL1 : IObjectControl
     [StructLayout(System.Runtime.InteropServices.LayoutKind.Auto)]
       internal struct _MF_LCTYPE_1
     {
-    public byte[] lv0; public int w0;
+    public byte[] param1Buffer; public int param1Offset;
     public MicroFocus.COBOL.Program.RunUnitThread _MF_THREAD_ID;
     }
     [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
