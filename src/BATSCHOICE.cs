@@ -30,8 +30,7 @@ public class BATSCHOICE : IObjectControl
     byte[] messageBytes;int messageIndex;byte[] answerBytes;int answerIndex;
     RunUnitThread _MF_THREAD_ID = MicroFocus.COBOL.Program.Control.ProgramEnter(this);
     try {
-    Reference RefParm;
-    RefParm = message;messageBytes = RefParm.Bytes;messageIndex = RefParm.Index;RefParm = answer;answerBytes = RefParm.Bytes;answerIndex = RefParm.Index;if (System.Windows.Forms.MessageBox.Show( Helper.MoveAlphaToString(messageBytes,messageIndex,100,this).Trim(), "Notice", System.Windows.Forms.MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.Yes) 
+    messageBytes = message.Bytes;messageIndex = message.Index;answerBytes = answer.Bytes;answerIndex = answer.Index;if (System.Windows.Forms.MessageBox.Show( Helper.MoveAlphaToString(messageBytes,messageIndex,100,this).Trim(), "Notice", System.Windows.Forms.MessageBoxButtons.YesNo ) == System.Windows.Forms.DialogResult.Yes) 
     {
     answerBytes[answerIndex] = 54;
     }
