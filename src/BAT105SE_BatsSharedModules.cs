@@ -85,23 +85,23 @@ public class BAT105SE : IObjectControl
     [SpecialName]
     private void _MF_PERFORM_4_5(ref _MF_LCTYPE_1 _MF_LCDATA)
     {
-       Byte[] val = _MF_WSBLOCK;
+       Byte[] workingStorage = _MF_WSBLOCK;
        scanIndex = 100;
        for (;;)
        {
-          Int32 valn = scanIndex - 1;
-          if (valn >= 100 || valn < 0)
+          Int32 subscript = scanIndex - 1;
+          if (subscript >= 100 || subscript < 0)
              throw new COBOLSubscriptOverflowException();
-          if (val[22416 + valn] == 92)
+          if (workingStorage[22416 + subscript] == 92)
           {
-             val[22416 + valn] = 32;
+             workingStorage[22416 + subscript] = 32;
              break;
           }
-          if (val[22416 + valn] != 32 || scanIndex <= 1) break;
-          Int32 valr = scanIndex - 1;
-          if (valr <= 0)
-             valr = -valr;
-          scanIndex = (UInt16) (valr % 10000);
+          if (workingStorage[22416 + subscript] != 32 || scanIndex <= 1) break;
+          Int32 previousIndex = scanIndex - 1;
+          if (previousIndex <= 0)
+             previousIndex = -previousIndex;
+          scanIndex = (UInt16) (previousIndex % 10000);
        }
     }
     #endregion Part of PROCEDURE DIVISION

@@ -107,33 +107,33 @@ public class BATSFIL2 : IObjectControl
     [SpecialName]
     private void _MF_PERFORM_4_1(ref _MF_LCTYPE_1 _MF_LCDATA)
     {
-       Byte[] val = _MF_WSBLOCK;
+       Byte[] workingStorage = _MF_WSBLOCK;
        scanIndex = 120;
-       Int32 valn;
+       Int32 subscript;
        for (;;)
        {
-          valn = scanIndex - 1;
-          if (valn >= 120 || valn < 0)
+          subscript = scanIndex - 1;
+          if (subscript >= 120 || subscript < 0)
              throw new COBOLSubscriptOverflowException();
-          if (val[87000 + valn] != 32)
+          if (workingStorage[87000 + subscript] != 32)
           {
              break;
           }
-          Int32 valo = scanIndex - 1;
-          if (valo <= 0)
-             valo = -valo;
-          scanIndex = (UInt16) (valo % 10000);
+          Int32 previousIndex = scanIndex - 1;
+          if (previousIndex <= 0)
+             previousIndex = -previousIndex;
+          scanIndex = (UInt16) (previousIndex % 10000);
        }
-       valn = scanIndex - 1;
-       if (valn >= 120 || valn < 0)
+       subscript = scanIndex - 1;
+       if (subscript >= 120 || subscript < 0)
           throw new COBOLSubscriptOverflowException();
-       if (val[87000 + valn] != 92)
+       if (workingStorage[87000 + subscript] != 92)
        {
           scanIndex = (UInt16) ((scanIndex + 1) % 10000);
-          Int32 valq = scanIndex - 1;
-          if (valq >= 120 || valq < 0)
+          Int32 nextSubscript = scanIndex - 1;
+          if (nextSubscript >= 120 || nextSubscript < 0)
              throw new COBOLSubscriptOverflowException();
-          val[87000 + valq] = 92;
+          workingStorage[87000 + nextSubscript] = 92;
        }
     }
     #endregion Part of PROCEDURE DIVISION
